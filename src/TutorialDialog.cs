@@ -57,7 +57,7 @@ namespace TransformTutorial
             if (File.Exists(Environment.GetFolderPath(Environment.SpecialFolder.Personal)
                                         + @"\Transformation Samples\Highway Example\Field Survey.dxf"))
             {
-                tutorialFolderPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments)
+                tutorialFolderPath = Environment.GetFolderPath(Environment.SpecialFolder.Personal)
                                         + @"\Transformation Samples";
             }
             else

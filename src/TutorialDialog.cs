@@ -320,7 +320,11 @@ namespace TransformTutorial
                 // A missing value reads as "True", so the dialog shows on startup until the user
                 // unchecks the box. bool.Parse throws if the stored text is anything but True or
                 // False in any case.
-                return bool.Parse(subKey.GetValue("ShowTutorialDialog", "True").ToString());
+                string showTutorialDialog = subKey.GetValue("ShowTutorialDialog", "True").ToString();
+
+                subKey.Close();
+
+                return bool.Parse(showTutorialDialog);
             }
             set
             {

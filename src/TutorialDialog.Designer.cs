@@ -36,7 +36,7 @@ namespace TransformTutorial
             this.linkLabelHighwayTutorial = new System.Windows.Forms.LinkLabel();
             this.linkLabelHighwayProject = new System.Windows.Forms.LinkLabel();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
-            this.linkLabelSubdivisonSurvey = new System.Windows.Forms.LinkLabel();
+            this.linkLabelSubdivisionDrawing = new System.Windows.Forms.LinkLabel();
             this.linkLabelSubdCoordFile = new System.Windows.Forms.LinkLabel();
             this.linkLabelSubdivisionFieldSurvey = new System.Windows.Forms.LinkLabel();
             this.linkLabelSubdivisionProject = new System.Windows.Forms.LinkLabel();
@@ -86,7 +86,7 @@ namespace TransformTutorial
             // 
             // groupBox1
             // 
-            this.groupBox1.Controls.Add(this.linkLabelSubdivisonSurvey);
+            this.groupBox1.Controls.Add(this.linkLabelSubdivisionDrawing);
             this.groupBox1.Controls.Add(this.linkLabelSubdCoordFile);
             this.groupBox1.Controls.Add(this.linkLabelSubdivisionFieldSurvey);
             this.groupBox1.Controls.Add(this.linkLabelSubdivisionProject);
@@ -99,16 +99,16 @@ namespace TransformTutorial
             this.groupBox1.TabStop = false;
             this.groupBox1.Text = "1934 Subdivisoiin Example";
             // 
-            // linkLabelSubdivisonSurvey
+            // linkLabelSubdivisionDrawing
             // 
-            this.linkLabelSubdivisonSurvey.AutoSize = true;
-            this.linkLabelSubdivisonSurvey.Location = new System.Drawing.Point(403, 59);
-            this.linkLabelSubdivisonSurvey.Name = "linkLabelSubdivisonSurvey";
-            this.linkLabelSubdivisonSurvey.Size = new System.Drawing.Size(130, 13);
-            this.linkLabelSubdivisonSurvey.TabIndex = 0;
-            this.linkLabelSubdivisonSurvey.TabStop = true;
-            this.linkLabelSubdivisonSurvey.Text = "1934 Subdivision Drawing";
-            this.linkLabelSubdivisonSurvey.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabelSubdivisonSurvey_LinkClicked);
+            this.linkLabelSubdivisionDrawing.AutoSize = true;
+            this.linkLabelSubdivisionDrawing.Location = new System.Drawing.Point(403, 59);
+            this.linkLabelSubdivisionDrawing.Name = "linkLabelSubdivisionDrawing";
+            this.linkLabelSubdivisionDrawing.Size = new System.Drawing.Size(130, 13);
+            this.linkLabelSubdivisionDrawing.TabIndex = 0;
+            this.linkLabelSubdivisionDrawing.TabStop = true;
+            this.linkLabelSubdivisionDrawing.Text = "1934 Subdivision Drawing";
+            this.linkLabelSubdivisionDrawing.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabelSubdivisionDrawing_LinkClicked);
             // 
             // linkLabelSubdCoordFile
             // 
@@ -258,7 +258,7 @@ namespace TransformTutorial
         private System.Windows.Forms.LinkLabel linkLabelHighwayTutorial;
         private System.Windows.Forms.LinkLabel linkLabelHighwayProject;
         private System.Windows.Forms.GroupBox groupBox1;
-        private System.Windows.Forms.LinkLabel linkLabelSubdivisonSurvey;
+        private System.Windows.Forms.LinkLabel linkLabelSubdivisionDrawing;
         private System.Windows.Forms.LinkLabel linkLabelSubdivisionFieldSurvey;
         private System.Windows.Forms.LinkLabel linkLabelSubdivisionProject;
         private System.Windows.Forms.GroupBox groupBox2;

@@ -160,7 +160,7 @@ namespace TransformTutorial
             }
         }
 
-        private void linkLabelSubdivisonSurvey_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
+        private void linkLabelSubdivisionDrawing_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
         {
             // Checking first gives a missing-file message. A Win32 failure from the open itself is
             // handled in the catch below.

@@ -45,7 +45,7 @@ namespace TransformTutorial.Tests
             new[] { "linkLabelSubdivisionProject", "Subdivision Example/1934 Subdivision Example.tfm" },
             new[] { "linkLabelSubdCoordFile", "Subdivision Example/Field Survey & Subdivision Coordinates.txt" },
             new[] { "linkLabelSubdivisionFieldSurvey", "Subdivision Example/Field Survey.pdf" },
-            new[] { "linkLabelSubdivisonSurvey", "Subdivision Example/1934 Subdivision.pdf" },
+            new[] { "linkLabelSubdivisionDrawing", "Subdivision Example/1934 Subdivision.pdf" },
             new[] { "linkLabelHighwayProject", "Highway Example/Highway Layout Example.tfm" },
             new[] { "linkLabelHgyCoordFile", "Highway Example/Field Survey & Highway Layout Coords.txt" },
             new[] { "linkLabelHighwayFieldSurvey", "Highway Example/Field Survey.pdf" },
